@@ -1,0 +1,42 @@
+-- 五张表，列名及顺序同Model的属性；可重复载入
+CREATE TABLE IF NOT EXISTS `user` (
+  `id` INT AUTO_INCREMENT PRIMARY KEY,
+  `UserName` VARCHAR(255) NULL,
+  `PassWord` VARCHAR(255) NULL,
+  `Email` VARCHAR(255) NULL,
+  `Shop` VARCHAR(255) NULL,
+  `UserEnable` INT NULL,
+  `grade` INT NULL,
+  `SoftID` INT NULL,
+  `SoftName` VARCHAR(255) NULL,
+  `StartTime` DATETIME NULL,
+  `EndTime` DATETIME NULL,
+  `mark` VARCHAR(255) NULL,
+  `FavoritesPoint` INT NULL,
+  `rev` VARCHAR(255) NULL
+);
+CREATE TABLE IF NOT EXISTS `softversion` (
+  `id` INT AUTO_INCREMENT PRIMARY KEY,
+  `SoftID` INT NULL,
+  `SoftName` VARCHAR(255) NULL,
+  `UrlAddress` VARCHAR(255) NULL,
+  `SoftVersionChar` VARCHAR(255) NULL,
+  `VersionTime` DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS `syslog` (
+  `id` INT AUTO_INCREMENT PRIMARY KEY,
+  `LogType` INT NULL,
+  `LogContent` VARCHAR(255) NULL,
+  `IP` VARCHAR(255) NULL,
+  `LogTime` DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS `datadic` (
+  `id` INT AUTO_INCREMENT PRIMARY KEY,
+  `Key` INT NULL,
+  `Value` VARCHAR(255) NULL
+);
+CREATE TABLE IF NOT EXISTS `favorites` (
+  `id` INT AUTO_INCREMENT PRIMARY KEY,
+  `url` VARCHAR(255) NULL,
+  `Favorites_count` INT NULL
+);
