@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 // 测试共用一个库与一个缓存，不并行
