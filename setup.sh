@@ -1,5 +1,5 @@
 #!/bin/bash
-# 安装Mono与MariaDB（缺时），启动MariaDB，建库enterprise及其用户，载入003_DAL/schema.sql；可重复运行
+# 安装Mono与MariaDB（缺时），启动MariaDB，建库enterprise及其用户，载入DAL/schema.sql；可重复运行
 set -e
 cd "$(dirname "$0")"
 SUDO=; [ "$(id -u)" = 0 ] || SUDO=sudo
@@ -13,4 +13,4 @@ fi
 $SUDO mariadb -e "CREATE DATABASE IF NOT EXISTS enterprise;
 CREATE USER IF NOT EXISTS 'enterprise'@'localhost' IDENTIFIED BY 'enterprise';
 GRANT ALL PRIVILEGES ON enterprise.* TO 'enterprise'@'localhost';"
-mariadb -u enterprise -penterprise enterprise < 003_DAL/schema.sql
+mariadb -u enterprise -penterprise enterprise < DAL/schema.sql
